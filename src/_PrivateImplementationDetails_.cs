@@ -18,7 +18,7 @@ public sealed class _PrivateImplementationDetails_ : Il2CppSystem.Object
     /// size in bytes, here 12.
     /// </summary>
     [ObfuscatedName("<PrivateImplementationDetails>/__StaticArrayInitTypeSize=12")]
-    [StructLayout(LayoutKind.Explicit)]
+    [StructLayout(LayoutKind.Explicit, Size = 12)]
     public struct ValueTypeNPrivateSealed0
     {
         /// <summary>
@@ -32,7 +32,7 @@ public sealed class _PrivateImplementationDetails_ : Il2CppSystem.Object
     }
 
     [ObfuscatedName("<PrivateImplementationDetails>/__StaticArrayInitTypeSize=4793")]
-    [StructLayout(LayoutKind.Explicit)]
+    [StructLayout(LayoutKind.Explicit, Size = 4793)]
     public struct ValueTypeNPrivateSealed1
     {
         static ValueTypeNPrivateSealed1()
@@ -42,7 +42,7 @@ public sealed class _PrivateImplementationDetails_ : Il2CppSystem.Object
     }
 
     [ObfuscatedName("<PrivateImplementationDetails>/__StaticArrayInitTypeSize=9183")]
-    [StructLayout(LayoutKind.Explicit)]
+    [StructLayout(LayoutKind.Explicit, Size = 9183)]
     public struct ValueTypeNPrivateSealed2
     {
         static ValueTypeNPrivateSealed2()

@@ -25,7 +25,7 @@ public enum AudioPortAttribute {
 }
 
 	public const int systemUserID = 0xff; /* SCE_USER_SERVICE_USER_ID_SYSTEM */
-	public const int bgmRackID = (int)0x01;	/* BGM Rack ID */
+	public const int bgmRackID = 0x01;	/* BGM Rack ID */
 
 	/// <summary>
 	/// Always returns false under Unity (Mono), so no system BGM override check is made.
